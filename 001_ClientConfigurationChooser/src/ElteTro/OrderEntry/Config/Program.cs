@@ -1,0 +1,50 @@
+using System;
+using System.Windows.Forms;
+using ClientConfigurationChooser;
+
+namespace ElteTro.OrderEntry.Config
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            // With arguments the setting is applied directly and the window never opens.
+            if (args != null && args.Length > 0)
+            {
+                string entityType = "";
+                bool overwriteLang = false;
+                string defaultClient = "winfit";
+
+                // Positional: args[1] is the entry type, args[2] the default client;
+                // "overwriteLang" can appear at any position, but is only looked for when at least
+                // two arguments are given.
+                if(args.Length > 1)
+                {
+                    entityType = args[1];
+
+                    if (args.Length > 2)
+                    {
+                        defaultClient = args[2];
+                    }
+
+                    foreach (string arg in args)
+                    {
+                        if (arg == "overwriteLang")
+                        {
+                            overwriteLang = true;
+                            break;
+                        }
+                    }
+                }
+
+                // The first argument is always the configuration name.
+                ConfigChooser.Choose(args[0], entityType, overwriteLang, defaultClient, false);
+                return;
+            }
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new ConfigChooserForm());
+        }        
+    }
+}
