@@ -1,13 +1,10 @@
 namespace ClientConfigurationChooser
 {
-    using DevExpress.LookAndFeel;
-    using DevExpress.Skins;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Layout;
     using ElteTro.OrderEntry.Config;
     using System;
     using System.Net.Sockets;

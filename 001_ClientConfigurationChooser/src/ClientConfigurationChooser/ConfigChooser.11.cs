@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using ElteTro.OrderController;
 using ElteTro.OrderEntry.Config;
 
-using ElteTro.FormsBasic;
 
 namespace ClientConfigurationChooser
 {

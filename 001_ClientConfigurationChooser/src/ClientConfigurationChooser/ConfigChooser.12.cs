@@ -1,8 +1,5 @@
-using DevExpress.Utils.Svg;
 using ElteTro.OrderController;
-using ElteTro.OrderEntry.Backend.OderLogic;
 using ElteTro.OrderEntry.Config;
-using ElteTro.OrderEntry.UserInterface;
 using System.Collections.Generic;
 
 
@@ -752,6 +749,124 @@ namespace ClientConfigurationChooser
 
                         break;
                     }
+            }
+        }
+
+        #endregion
+
+        #region Product presets
+
+        /// <summary>
+        /// Default settings for GlassWorld. The product groups are the ones
+        /// WriteProductGroupsGlassWorld handles; "Huismerk" is the Dutch house brand.
+        /// </summary>
+        private static void InitConfigGlassWorld()
+        {
+            ConfigSwitches.countryCode = "NL";
+            ConfigSwitches.langCode = "nl-NL";
+
+            ConfigSwitches.productGroups.Clear();
+            ConfigSwitches.productGroups.Add("All");
+            ConfigSwitches.productGroups.Add("Nikon");
+            ConfigSwitches.productGroups.Add("HOC");
+            ConfigSwitches.productGroups.Add("Huismerk");
+            ConfigSwitches.productGroups.Add("Optiview");
+            ConfigSwitches.productGroups.Add("Stock");
+        }
+
+        /// <summary>
+        /// Default settings for Eyeline. Its Eyewin link gets the Eyeline presets in AddInterfaces;
+        /// product groups without their own writer filter on the group name.
+        /// </summary>
+        private static void InitConfigEyeline()
+        {
+            ConfigSwitches.addInterfaces.Add("Eyewin");
+
+            ConfigSwitches.productGroups.Clear();
+            ConfigSwitches.productGroups.Add("All");
+        }
+
+        /// <summary>
+        /// Default settings for UniFit and EyeOn. The product groups are the ones
+        /// WriteProductGroupsUniFit handles; "UOP" is the Greek edition, whose "All" group
+        /// WriteProductGroupsUniFit labels in Greek.
+        /// </summary>
+        private static void InitConfigUniFitOnline()
+        {
+            if (ConfigSwitches.versionCode == "UOP")
+            {
+                ConfigSwitches.countryCode = "GR";
+                ConfigSwitches.langCode = "el-GR";
+            }
+
+            ConfigSwitches.productGroups.Clear();
+            ConfigSwitches.productGroups.Add("All");
+            ConfigSwitches.productGroups.Add("FF Technology");
+        }
+
+        /// <summary>
+        /// UniLog shares the UniFit product group rules (WriteProductGroupsUniFit), so it shares
+        /// the UniFit preset.
+        /// </summary>
+        private static void InitConfigUniLog()
+        {
+            InitConfigUniFitOnline();
+        }
+
+        /// <summary>
+        /// Default settings for UniOnline. The product groups are the ones
+        /// WriteProductGroupsUniOnline handles, spelled exactly as its case labels.
+        /// </summary>
+        private static void InitConfigUniOnline()
+        {
+            ConfigSwitches.productGroups.Clear();
+            ConfigSwitches.productGroups.Add("All");
+            ConfigSwitches.productGroups.Add("Οffice");
+            ConfigSwitches.productGroups.Add("FF Technology");
+            ConfigSwitches.productGroups.Add("Autograph III");
+            ConfigSwitches.productGroups.Add("Attitude III");
+            ConfigSwitches.productGroups.Add("InTouch");
+            ConfigSwitches.productGroups.Add("Spectrum +");
+            ConfigSwitches.productGroups.Add("Element");
+            ConfigSwitches.productGroups.Add("Cool");
+            ConfigSwitches.productGroups.Add("Golf");
+            ConfigSwitches.productGroups.Add("Smart");
+            ConfigSwitches.productGroups.Add("Perception");
+            ConfigSwitches.productGroups.Add("Multiview");
+            ConfigSwitches.productGroups.Add("V-Pro");
+            ConfigSwitches.productGroups.Add("Biactive");
+            ConfigSwitches.productGroups.Add("FreeForm");
+            ConfigSwitches.productGroups.Add("Freeform BiFo");
+            ConfigSwitches.productGroups.Add("Classic");
+            ConfigSwitches.productGroups.Add("Sport");
+        }
+
+        /// <summary>
+        /// Default settings for OpenChannel. The product groups are the ones
+        /// WriteProductGroupsOpenChannel handles.
+        /// </summary>
+        private static void InitConfigOpenChannel()
+        {
+            ConfigSwitches.productGroups.Clear();
+            ConfigSwitches.productGroups.Add("All");
+            ConfigSwitches.productGroups.Add("Promo");
+            ConfigSwitches.productGroups.Add("FF Technology");
+        }
+
+        /// <summary>
+        /// Default settings for OWOnline. "BELBEVAN" uses the WinOnline group rules with its own
+        /// "Private Label" group (WriteProductGroupsOWOnline); other codes filter on the group name.
+        /// </summary>
+        private static void InitConfigOWOnline()
+        {
+            if (ConfigSwitches.versionCode == "BELBEVAN")
+            {
+                SetDefaultProductGroupsInternational();
+            }
+            else
+            {
+                ConfigSwitches.productGroups.Clear();
+                ConfigSwitches.productGroups.Add("All");
             }
         }
 

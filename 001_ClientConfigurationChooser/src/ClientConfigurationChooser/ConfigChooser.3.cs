@@ -2,7 +2,6 @@
 
 using System;
 using System.Xml;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;

@@ -447,6 +447,32 @@ namespace ClientConfigurationChooser
         }
 
         /// <summary>
+        /// Runs only for the WinFit client. Eyewin gets the WinFit command-line name that
+        /// AddInterfaces gives a new WinFit entry.
+        /// </summary>
+        private static void PatchInterfacesWinFit()
+        {
+            if (ConfigSwitches.client == Client.WinFit)
+            {
+                foreach (XmlNode node in interfacesNode.SelectNodes("interface"))
+                {
+                    if (node.Attributes["name"].InnerText == "Eyewin")
+                    {
+                        SetAttribute(clientConfig, node, "commandLineName", "MDM");
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// GlassWorld keeps its existing entries as they are: AddInterfaces has no GlassWorld
+        /// presets to reapply.
+        /// </summary>
+        private static void PatchInterfacesGlassWorld()
+        {
+        }
+
+        /// <summary>
         /// Runs over all existing interfaces on every start, so these settings are reapplied even
         /// where a user changed them.
         /// </summary>

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Data;
 using System.Xml;

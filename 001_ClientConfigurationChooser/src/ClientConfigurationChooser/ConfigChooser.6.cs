@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using ElteTro.OrderEntry.Config;
-using ElteTro.ScanStation;
 using System.Xml;
 using System.Windows.Forms;
 using System;
 using ElteTro.OrderController;
-using ElteTro.LanguageManager;
-using ElteTro.Switches;
 using System.Globalization;
 
 namespace ClientConfigurationChooser

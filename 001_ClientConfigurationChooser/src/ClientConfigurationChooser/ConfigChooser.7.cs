@@ -1,14 +1,10 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 
-using ElteTro.OrderEntry.General;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ElteTro.OrderEntry.Config;
 using ElteTro.OrderController;
-using ElteTro.ConfigTools;
-using ElteTro.ConfigTools.Gui;
-using ElteTro.ConfigTools.Gui.Subforms;
 
 namespace ClientConfigurationChooser
 {
@@ -223,6 +219,26 @@ namespace ClientConfigurationChooser
                 Titan = true,
                 Polished = true
             });
+        }
+
+        /// <summary>
+        /// The UO online preset for the white-label code; only the version code differs, so the
+        /// client can tell the variant apart.
+        /// </summary>
+        private static void InitConfigUOOnlineNoLogo()
+        {
+            InitConfigUOOnline();
+            ConfigSwitches.versionCode = "TRO_NOLOGO";
+        }
+
+        /// <summary>
+        /// The UO online preset for the custom-logo code; only the version code differs, so the
+        /// client can tell the variant apart.
+        /// </summary>
+        private static void InitConfigUOOnlineCustomLogo()
+        {
+            InitConfigUOOnline();
+            ConfigSwitches.versionCode = "TRO_CUSTOMLOGO";
         }
 
 
@@ -703,7 +719,7 @@ namespace ClientConfigurationChooser
                 case "RAU": InitConfigWinFit_RAU(); break;
                 case "RAU_Internal": InitConfigWinFit_RAU_Internal(); break;
                 case "RSI":
-                case "RIM": InitConfigWinFit_RSI(); break;  
+                case "RIM": InitConfigWinFit_RIM(); break;
                 case "INT": InitConfigWinFit_International(); break;
                 case "INS": InitConfigWinFit_INS(); break;
                 case "AVV": InitConfigWinFit_AVV(); break;

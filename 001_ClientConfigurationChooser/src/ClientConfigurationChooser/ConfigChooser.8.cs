@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ClientConfigurationChooser.Properties;
 using ElteTro.OrderController;
 using ElteTro.OrderEntry.Config;
 
@@ -793,6 +792,164 @@ namespace ClientConfigurationChooser
             // This repeats the assignment of the same value made above.
             ConfigSwitches.orderTrackingLanguage = "EN";
             ConfigSwitches.webExUrl = "https://support.example/remote";
+            SetMaterialsFilterForWinFitBaseVersions();
+            SetFrameBrandsForWinFitBaseVersions();
+        }
+
+        /// <summary>
+        /// Materials shared by the WinFit base versions, added in pairs to materials and
+        /// materialTypes as the profiles that fill them by hand do.
+        /// </summary>
+        private static void SetMaterialsFilterForWinFitBaseVersions()
+        {
+            ConfigSwitches.materials.Add("Plastic");
+            ConfigSwitches.materialTypes.Add("PlasticPolycarbonateTrivex");
+            ConfigSwitches.materials.Add("Mineral");
+            ConfigSwitches.materialTypes.Add("Mineral");
+            ConfigSwitches.materials.Add("Phototropic");
+            ConfigSwitches.materialTypes.Add("Phototropic");
+            ConfigSwitches.materials.Add("Stock");
+            ConfigSwitches.materialTypes.Add("Stock");
+        }
+
+        /// <summary>
+        /// Frame brands shared by the WinFit base versions; InitConfigWinFit appends the
+        /// ForeignBrand entry afterwards.
+        /// </summary>
+        private static void SetFrameBrandsForWinFitBaseVersions()
+        {
+            ConfigSwitches.frameBrands.Add(new FrameBrandElement("01", "Vellalor", "R"));
+            ConfigSwitches.frameBrands.Add(new FrameBrandElement("27", "Porsche Design", "P"));
+        }
+
+        /// <summary>
+        /// Applies the Australian profile, in English like the RAS profile.
+        /// </summary>
+        private static void InitConfigWinFit_RAU()
+        {
+            ConfigSwitches.countryCode = "AU";
+            ConfigSwitches.langCode = "en-AU";
+            ConfigSwitches.orderTrackingLanguage = "EN";
+            ConfigSwitches.frames = false;
+            ConfigSwitches.specs = false;
+            ConfigSwitches.plusCardType = "Disabled";
+            ConfigSwitches.insurance = false;
+            SetMaterialsFilterForWinFitBaseVersions();
+            SetFrameBrandsForWinFitBaseVersions();
+        }
+
+        /// <summary>
+        /// The base RAU setup must run first; the multi-customer switches are layered on top of it.
+        /// </summary>
+        private static void InitConfigWinFit_RAU_Internal()
+        {
+            InitConfigWinFit_RAU();
+            ConfigSwitches.multiCustomer = true;
+            ConfigSwitches.customerSelectionType = "CommentField2";
+        }
+
+        /// <summary>
+        /// Applies the international profile. Like OSC it is in English for the German home market.
+        /// </summary>
+        private static void InitConfigWinFit_International()
+        {
+            ConfigSwitches.countryCode = "DE";
+            ConfigSwitches.langCode = "en";
+            ConfigSwitches.orderTrackingLanguage = "EN";
+            ConfigSwitches.frames = false;
+            ConfigSwitches.specs = false;
+            ConfigSwitches.insurance = false;
+            SetMaterialsFilterForWinFitBaseVersions();
+            SetFrameBrandsForWinFitBaseVersions();
+        }
+
+        /// <summary>
+        /// Applies the INS profile: the WinFit base version with its materials and frame brands.
+        /// </summary>
+        private static void InitConfigWinFit_INS()
+        {
+            SetMaterialsFilterForWinFitBaseVersions();
+            SetFrameBrandsForWinFitBaseVersions();
+        }
+
+        /// <summary>
+        /// Applies the AVV profile: the WinFit base version with its materials and frame brands.
+        /// </summary>
+        private static void InitConfigWinFit_AVV()
+        {
+            SetMaterialsFilterForWinFitBaseVersions();
+            SetFrameBrandsForWinFitBaseVersions();
+        }
+
+        /// <summary>
+        /// The base AVV setup must run first; the multi-customer switches are layered on top of it.
+        /// </summary>
+        private static void InitConfigWinFit_AVV_Internal()
+        {
+            InitConfigWinFit_AVV();
+            ConfigSwitches.multiCustomer = true;
+            ConfigSwitches.customerSelectionType = "CommentField2";
+        }
+
+        /// <summary>
+        /// Applies the TIR profile: the WinFit base version with its materials and frame brands.
+        /// </summary>
+        private static void InitConfigWinFit_TIR()
+        {
+            SetMaterialsFilterForWinFitBaseVersions();
+            SetFrameBrandsForWinFitBaseVersions();
+        }
+
+        /// <summary>
+        /// Applies the Belgian profile, in Dutch like the RNL profile.
+        /// </summary>
+        private static void InitConfigWinFit_RBE()
+        {
+            ConfigSwitches.countryCode = "BE";
+            ConfigSwitches.langCode = "nl-BE";
+            ConfigSwitches.orderTrackingLanguage = "NL";
+            ConfigSwitches.remoteEdging = true;
+            ConfigSwitches.plusCardType = "NameField";
+            ConfigSwitches.balancing = true;
+            SetMaterialsFilterForWinFitBaseVersions();
+            SetFrameBrandsForWinFitBaseVersions();
+        }
+
+        /// <summary>
+        /// Applies the EGM profile, with the language and country of the EGM Digi preset.
+        /// </summary>
+        private static void InitConfigWinFit_EGM()
+        {
+            ConfigSwitches.langCode = "en";
+            ConfigSwitches.countryCode = "AE";
+            ConfigSwitches.orderTrackingLanguage = "EN";
+            SetMaterialsFilterForWinFitBaseVersions();
+            SetFrameBrandsForWinFitBaseVersions();
+        }
+
+        /// <summary>
+        /// The base EGM setup must run first; the multi-customer switches are layered on top of it.
+        /// </summary>
+        private static void InitConfigWinFit_EGM_MuCu()
+        {
+            InitConfigWinFit_EGM();
+            ConfigSwitches.multiCustomer = true;
+            ConfigSwitches.customerSelectionType = "CommentField2";
+        }
+
+        /// <summary>
+        /// Applies the ZSA profile. Its product groups are the ones WriteProductGroupsWinFitZSA
+        /// handles, and the country is that of the ZSA Digi preset.
+        /// </summary>
+        private static void InitConfigWinFit_ZSA()
+        {
+            ConfigSwitches.countryCode = "EN";
+            ConfigSwitches.langCode = "en";
+            ConfigSwitches.orderTrackingLanguage = "EN";
+            ConfigSwitches.productGroups.Clear();
+            ConfigSwitches.productGroups.Add("All");
+            ConfigSwitches.productGroups.Add("Vellalor");
+            ConfigSwitches.productGroups.Add("Corning,Younger,GKB");
             SetMaterialsFilterForWinFitBaseVersions();
             SetFrameBrandsForWinFitBaseVersions();
         }

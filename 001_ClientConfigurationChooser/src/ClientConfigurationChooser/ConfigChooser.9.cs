@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
-using ElteTro.CodeDelegation;
 using ElteTro.OrderController;
 using ElteTro.OrderEntry.Config;
 

@@ -1037,6 +1037,77 @@ namespace ClientConfigurationChooser
                 }
             }
         }
+
+        /// <summary>
+        /// Trägt eine Section in configSections ein, wenn sie noch fehlt.
+        /// </summary>
+        private static void CheckAndCreateSectionEntry(string sectionName, string sectionType)
+        {
+            XmlNode sectionsNode = clientConfig.SelectSingleNode("configuration/configSections");
+            if (sectionsNode.SelectSingleNode(String.Format("section[@name=\"{0}\"]", sectionName)) == null)
+            {
+                XmlNode section = sectionsNode.AppendChild(clientConfig.CreateElement("section"));
+                section.Attributes.Append(clientConfig.CreateAttribute("name")).InnerText = sectionName;
+                section.Attributes.Append(clientConfig.CreateAttribute("type")).InnerText = sectionType;
+            }
+        }
+
+        /// <summary>
+        /// Vollversion: Adressen des OW-Datendienstes (Section wird in WriteMigrationSettings registriert)
+        /// </summary>
+        private static void WriteOWDataSettings()
+        {
+            WriteOWServiceSettings("AdvancedDataServiceConfig", ConfigSwitches.owDataConnection1, ConfigSwitches.owDataConnection2);
+        }
+
+        /// <summary>
+        /// Vollversion: Adressen des OW-Statusdienstes (Section wird in WriteMigrationSettings registriert)
+        /// </summary>
+        private static void WriteOWStateSettings()
+        {
+            WriteOWServiceSettings("AdvancedStateServiceConfig", ConfigSwitches.owStateConnection1, ConfigSwitches.owStateConnection2);
+        }
+
+        /// <summary>
+        /// Ohne erste Adresse wird nichts geschrieben, wie die Section-Registrierung auch; eine
+        /// leere zweite Adresse entfernt das Attribut.
+        /// </summary>
+        private static void WriteOWServiceSettings(string sectionName, string connection1, string connection2)
+        {
+            if (String.IsNullOrEmpty(connection1))
+                return;
+
+            XmlNode serviceNode = SetNode(clientConfig.SelectSingleNode("configuration"), sectionName);
+            SetAttribute(clientConfig, serviceNode, "connection1", connection1);
+            if (!String.IsNullOrEmpty(connection2))
+                SetAttribute(clientConfig, serviceNode, "connection2", connection2);
+            else
+                RemoveAttribute(clientConfig, serviceNode, "connection2");
+        }
+
+        /// <summary>
+        /// Fehler-Mail-Einstellungen in appSettings; leere Schalter werden nicht geschrieben.
+        /// </summary>
+        private static void WriteAppSettings()
+        {
+            if (!String.IsNullOrEmpty(ConfigSwitches.errorMailServer))
+                SetAppSetting("errorMailServer", ConfigSwitches.errorMailServer);
+            if (!String.IsNullOrEmpty(ConfigSwitches.errorMailSender))
+                SetAppSetting("errorMailSender", ConfigSwitches.errorMailSender);
+            if (!String.IsNullOrEmpty(ConfigSwitches.errorMailAddress))
+                SetAppSetting("errorMailAddress", ConfigSwitches.errorMailAddress);
+        }
+
+        /// <summary>
+        /// Live- und Archiv-Datenbank in connectionStrings; leere Schalter werden nicht geschrieben.
+        /// </summary>
+        private static void WriteConnectionStrings()
+        {
+            if (!String.IsNullOrEmpty(ConfigSwitches.connectionStringLive))
+                SetConnectionString("Live", ConfigSwitches.connectionStringLive);
+            if (!String.IsNullOrEmpty(ConfigSwitches.connectionStringArchive))
+                SetConnectionString("Archive", ConfigSwitches.connectionStringArchive);
+        }
         #endregion
     }
 }

@@ -1,0 +1,12 @@
+namespace ElteTro.OrderController
+{
+    public enum BevelPosRefType
+    {
+        Undefined,
+        Auto,
+        Front,
+        Back,
+        StepBack,
+        Relation
+    }
+}

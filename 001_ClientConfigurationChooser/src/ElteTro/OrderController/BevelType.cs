@@ -1,0 +1,10 @@
+namespace ElteTro.OrderController
+{
+    public enum BevelType
+    {
+        None,
+        Bevel,
+        Flat,
+        Grooved
+    }
+}

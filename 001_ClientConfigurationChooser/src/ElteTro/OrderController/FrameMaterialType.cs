@@ -1,0 +1,11 @@
+namespace ElteTro.OrderController
+{
+    public enum FrameMaterialType
+    {
+        Metal,
+        Cell,
+        Rimless,
+        Titan,
+        NatureMaterial
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElteTro.OrderController
+{
+    public enum OrderFormat
+    {
+        B2bOptic
+    }
+}

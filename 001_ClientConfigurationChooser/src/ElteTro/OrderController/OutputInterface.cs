@@ -1,0 +1,13 @@
+namespace ElteTro.OrderController
+{
+    public enum OutputInterface
+    {
+        ImpressionConsulting2Way,
+        Eyewin,
+        WinOpto,
+        Opsis,
+        Amparex,
+        Optisoft,
+        Aberrometer
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElteTro.OrderController
+{
+    public enum PlusCardType
+    {
+        Disabled
+    }
+}

@@ -1,0 +1,11 @@
+namespace ElteTro.OrderController
+{
+    public enum ProgressionFilterType
+    {
+        NotSet,
+        Regular,
+        Medium,
+        Short,
+        Flex
+    }
+}

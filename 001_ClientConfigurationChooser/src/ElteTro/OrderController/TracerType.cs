@@ -1,0 +1,8 @@
+namespace ElteTro.OrderController
+{
+    public enum TracerType
+    {
+        NDK3D,
+        NIDEK
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Xml;
+using ClientConfigurationChooser;
+
+namespace Tests
+{
+    /// <summary>
+    /// A fresh working folder holding a copy of the sample client config; the static switches are
+    /// reset as DetailConfigForm does between partners.
+    /// </summary>
+    public class ClientFolder
+    {
+        public static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WinFit.exe.config");
+
+        public readonly string Path_;
+
+        public ClientFolder(string configName = "WinFit.exe.config")
+        {
+            Path_ = Path.Combine(Path.GetTempPath(), "client-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(Path_);
+            if (configName != null)
+                File.Copy(Sample, Path_ + configName);
+            Environment.CurrentDirectory = Path_;
+            typeof(ConfigSwitches).TypeInitializer.Invoke(null, null);
+        }
+
+        public string File_(string name)
+        {
+            return Path_ + name;
+        }
+
+        /// <summary>Reads a written config; the chooser leaves its writer open, so share it.</summary>
+        public XmlDocument Load(string name)
+        {
+            XmlDocument doc = new XmlDocument();
+            using (FileStream stream = new FileStream(Path_ + name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                doc.Load(stream);
+            return doc;
+        }
+
+        public static string Attr(XmlDocument doc, string xpath)
+        {
+            XmlNode node = doc.SelectSingleNode(xpath);
+            return node == null ? null : node.Value;
+        }
+    }
+}
