@@ -27,7 +27,8 @@ namespace DevExpress.XtraGrid.Columns
 
         public string Name { get; set; }
 
-        public int Width { get; set; } = 75;
+        /// <summary>0 (not set) lets the column fill the rest of the view, as DevExpress's auto width does.</summary>
+        public int Width { get; set; }
 
         public FixedStyle Fixed { get; set; }
 
@@ -128,7 +129,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (GridColumn column in shown)
             {
                 int n = table.Columns.Add(column.Name ?? column.FieldName, column.Caption);
-                table.Columns[n].Width = column.Width;
+                if (column.Width > 0) table.Columns[n].Width = column.Width;
+                else table.Columns[n].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 table.Columns[n].Frozen = column.Fixed == FixedStyle.Left;
             }
             if (!(GridControl.DataSource is IList items)) return;
@@ -137,6 +139,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 DataGridViewRow gridRow = new DataGridViewRow();
                 for (int i = 0; i < shown.Count; i++)
                     gridRow.Cells.Add(CreateCell(items[row], row, shown[i]));
+                int lines = gridRow.Cells.Cast<DataGridViewCell>().Max(c => c.Value is string text ? text.Split('\n').Length : 1);
+                gridRow.Height = Math.Max(table.RowTemplate.Height, lines * (table.Font.Height + 1) + 4);
                 table.Rows.Add(gridRow);
             }
         }
@@ -181,13 +185,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             return cell;
         }
 
-        /// <summary>A list item is shown by the values of its non-empty text properties.</summary>
+        /// <summary>A list item is shown, one per line, by its first non-empty text property.</summary>
         private static string Describe(object item)
         {
-            return string.Join(", ", item.GetType().GetProperties()
+            return item.GetType().GetProperties()
                 .Where(p => p.PropertyType == typeof(string))
                 .Select(p => p.GetValue(item, null) as string)
-                .Where(s => !string.IsNullOrEmpty(s)));
+                .FirstOrDefault(s => !string.IsNullOrEmpty(s));
         }
     }
 }
@@ -204,6 +208,7 @@ namespace DevExpress.XtraGrid
             Dock = DockStyle.Fill,
             AllowUserToAddRows = false,
             RowHeadersVisible = false,
+            DefaultCellStyle = { WrapMode = DataGridViewTriState.True },
         };
 
         public GridControl()

@@ -87,6 +87,8 @@ namespace ClientConfigurationChooser
             }
             else if (System.IO.File.Exists("OWStudio.exe"))
             {
+                program = "OWStudio";
+
                 configs.Add(new Config("ASP", "IxvaRio"));
             }
             else if (System.IO.File.Exists("WinWorld.exe"))

@@ -195,17 +195,17 @@ namespace ClientConfigurationChooser
                 {
                     e.RepositoryItem = boolEditor;
                 }
-                else if (configListElements[e.RowHandle].SwitchType == typeof(string))
-                {
-                    e.RepositoryItem = stringEditor;
-                }
                 else if (configListElements[e.RowHandle].PossibleValues != null)
                 {
-                    // A new combo item is built on every call for switches that are neither bool
-                    // nor string.
+                    // A new combo item is built on every call for switches with possible values;
+                    // all of them are strings, so this is tested before the plain string editor.
                     RepositoryItemComboBox repCombo = new RepositoryItemComboBox();
                     repCombo.Items.AddRange(configListElements[e.RowHandle].PossibleValues);
                     e.RepositoryItem = repCombo;
+                }
+                else if (configListElements[e.RowHandle].SwitchType == typeof(string))
+                {
+                    e.RepositoryItem = stringEditor;
                 }
             }
         }
