@@ -13,28 +13,28 @@ namespace Tests
     {
         public static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WinFit.exe.config");
 
-        public readonly string Path_;
+        public readonly string Folder;
 
         public ClientFolder(string configName = "WinFit.exe.config")
         {
-            Path_ = Path.Combine(Path.GetTempPath(), "client-" + Guid.NewGuid().ToString("N")) + "/";
-            Directory.CreateDirectory(Path_);
+            Folder = Path.Combine(Path.GetTempPath(), "client-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(Folder);
             if (configName != null)
-                File.Copy(Sample, Path_ + configName);
-            Environment.CurrentDirectory = Path_;
+                File.Copy(Sample, Folder + configName);
+            Environment.CurrentDirectory = Folder;
             typeof(ConfigSwitches).TypeInitializer.Invoke(null, null);
         }
 
-        public string File_(string name)
+        public string FilePath(string name)
         {
-            return Path_ + name;
+            return Folder + name;
         }
 
         /// <summary>Reads a written config; the chooser leaves its writer open, so share it.</summary>
         public XmlDocument Load(string name)
         {
             XmlDocument doc = new XmlDocument();
-            using (FileStream stream = new FileStream(Path_ + name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (FileStream stream = new FileStream(Folder + name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 doc.Load(stream);
             return doc;
         }

@@ -14,7 +14,7 @@ namespace Tests
         {
             ClientFolder folder = new ClientFolder();
 
-            ConfigChooser.Choose("RDE", folder.Path_, true, "WinFit", false);
+            ConfigChooser.Choose("RDE", folder.Folder, true, "WinFit", false);
 
             XmlDocument doc = folder.Load("WinFit.exe.config");
             Assert.Equal("de-DE", ClientFolder.Attr(doc, "/configuration/language/@systemLanguage"));
@@ -23,16 +23,16 @@ namespace Tests
             Assert.NotNull(doc.SelectSingleNode("/configuration/productFilters/productGroups/productGroup[@name='Vellalor Perfection']"));
             Assert.EndsWith(", ClientConfiguration", ClientFolder.Attr(doc, "/configuration/configSections/section[@name='applicationData']/@type"));
             Assert.EndsWith(", MathLib", ClientFolder.Attr(doc, "/configuration/configSections/section[@name='Tracers']/@type"));
-            Assert.Contains("\n  <configSections>", File.ReadAllText(folder.File_("WinFit.exe.config")));
+            Assert.Contains("\n  <configSections>", File.ReadAllText(folder.FilePath("WinFit.exe.config")));
         }
 
         [Fact]
         public void CustConfig_OverridesSwitchesAndSkipsUnknownNames()
         {
             ClientFolder folder = new ClientFolder();
-            File.WriteAllLines(folder.File_("Cust.config"), new[] { "noSuchSwitch=1", "frames=false", "contactPhone=555 0199" });
+            File.WriteAllLines(folder.FilePath("Cust.config"), new[] { "noSuchSwitch=1", "frames=false", "contactPhone=555 0199" });
 
-            ConfigChooser.Choose("RDE", folder.Path_, false, "WinFit", false);
+            ConfigChooser.Choose("RDE", folder.Folder, false, "WinFit", false);
 
             XmlDocument doc = folder.Load("WinFit.exe.config");
             Assert.Equal("false", ClientFolder.Attr(doc, "/configuration/applicationData/@frames"));
@@ -43,13 +43,13 @@ namespace Tests
         public void CheckedMistakes_MissingFileWritesNothing_BrokenFileIsReported()
         {
             ClientFolder folder = new ClientFolder(null);
-            ConfigChooser.Choose("RDE", folder.Path_, false, "WinFit", false);
-            Assert.Empty(Directory.GetFiles(folder.Path_));
+            ConfigChooser.Choose("RDE", folder.Folder, false, "WinFit", false);
+            Assert.Empty(Directory.GetFiles(folder.Folder));
 
-            File.WriteAllText(folder.File_("WinFit.exe.config"), "not xml");
-            ConfigChooser.Choose("RDE", folder.File_("WinFit.exe.config"), false, "WinFit", false);
-            Assert.Equal("not xml", File.ReadAllText(folder.File_("WinFit.exe.config")));
-            Assert.Contains("Data at the root level is invalid", File.ReadAllText(folder.File_("ConfigChooser.err")));
+            File.WriteAllText(folder.FilePath("WinFit.exe.config"), "not xml");
+            ConfigChooser.Choose("RDE", folder.FilePath("WinFit.exe.config"), false, "WinFit", false);
+            Assert.Equal("not xml", File.ReadAllText(folder.FilePath("WinFit.exe.config")));
+            Assert.Contains("Data at the root level is invalid", File.ReadAllText(folder.FilePath("ConfigChooser.err")));
         }
 
         [Fact]
@@ -57,9 +57,9 @@ namespace Tests
         {
             ClientFolder folder = new ClientFolder();
 
-            ConfigChooser.Choose("RDE", folder.Path_, true, "WinFit", true);
+            ConfigChooser.Choose("RDE", folder.Folder, true, "WinFit", true);
 
-            Assert.Equal(File.ReadAllText(ClientFolder.Sample), File.ReadAllText(folder.File_("WinFit.exe.config")));
+            Assert.Equal(File.ReadAllText(ClientFolder.Sample), File.ReadAllText(folder.FilePath("WinFit.exe.config")));
             Assert.Equal("RDE", ConfigSwitches.versionCode);
         }
 
@@ -68,7 +68,7 @@ namespace Tests
         {
             ClientFolder folder = new ClientFolder();
 
-            ConfigChooser.Choose("RDE", folder.Path_, false, "WinFit", false);
+            ConfigChooser.Choose("RDE", folder.Folder, false, "WinFit", false);
 
             Assert.Null(ClientFolder.Attr(folder.Load("WinFit.exe.config"), "/configuration/language/@orderTrackingLanguage"));
         }
@@ -77,9 +77,9 @@ namespace Tests
         public void VcoAndVcoInternal_GetTheirOwnReferenceRules()
         {
             ClientFolder vco = new ClientFolder("VCOnline.exe.config");
-            ConfigChooser.Choose("VCO", vco.Path_, false, "VCOnline", false);
+            ConfigChooser.Choose("VCO", vco.Folder, false, "VCOnline", false);
             ClientFolder intern = new ClientFolder("VCOnline.exe.config");
-            ConfigChooser.Choose("VCO_Internal", intern.Path_, false, "VCOnline", false);
+            ConfigChooser.Choose("VCO_Internal", intern.Folder, false, "VCOnline", false);
 
             XmlDocument a = vco.Load("VCOnline.exe.config"), b = intern.Load("VCOnline.exe.config");
             Assert.Equal(new[] { ".{0,10}", "true", null }, new[] { "referenceMask", "referenceAutoNumber", "commentLength" }.Select(n => ClientFolder.Attr(a, "/configuration/applicationData/@" + n)));
@@ -93,7 +93,7 @@ namespace Tests
             ClientFolder folder = new ClientFolder();
             ConfigSwitches.removeInterfaces.Add("Eyewin");
 
-            ConfigChooser.Choose("RDE", folder.Path_, false, "WinFit", false);
+            ConfigChooser.Choose("RDE", folder.Folder, false, "WinFit", false);
 
             XmlDocument doc = folder.Load("WinFit.exe.config");
             Assert.Equal("MDM5", ClientFolder.Attr(doc, "/configuration/interfaces/interface[@name='Eyewin']/@type"));
@@ -105,7 +105,7 @@ namespace Tests
         {
             ClientFolder folder = new ClientFolder("VCOnline.exe.config");
 
-            ConfigChooser.Choose("VCO", folder.Path_, false, "VCOnline", false);
+            ConfigChooser.Choose("VCO", folder.Folder, false, "VCOnline", false);
 
             string[] names = folder.Load("VCOnline.exe.config").SelectNodes("/configuration/Tracers/tracer/@name").Cast<XmlNode>().Select(n => n.Value).ToArray();
             Assert.DoesNotContain("Essilor Kappa", names);
@@ -119,7 +119,7 @@ namespace Tests
         {
             ClientFolder folder = new ClientFolder("UniFit.exe.config");
 
-            ConfigChooser.Choose("UOP", folder.Path_, false, "UniFit", false);
+            ConfigChooser.Choose("UOP", folder.Folder, false, "UniFit", false);
 
             XmlDocument doc = folder.Load("UniFit.exe.config");
             XmlNode all = doc.SelectSingleNode("/configuration/productFilters/productGroups/productGroup[1]");

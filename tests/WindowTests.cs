@@ -27,9 +27,9 @@ namespace Tests
         {
             ClientFolder folder = new ClientFolder();
             string program = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ClientProgram.exe");
-            File.Copy(program, folder.File_("winfit.exe"));
-            File.Copy(program, folder.File_("WinFit.exe"));
-            File.Copy(ClientFolder.Sample, folder.File_("winfit.exe.config"));
+            File.Copy(program, folder.FilePath("winfit.exe"));
+            File.Copy(program, folder.FilePath("WinFit.exe"));
+            File.Copy(ClientFolder.Sample, folder.FilePath("winfit.exe.config"));
             return folder;
         }
 
@@ -45,16 +45,16 @@ namespace Tests
             Assert.True(overwriteLang.Checked);
 
             ClickOk(form);
-            Assert.Equal(File.ReadAllText(ClientFolder.Sample), File.ReadAllText(folder.File_("WinFit.exe.config")));
+            Assert.Equal(File.ReadAllText(ClientFolder.Sample), File.ReadAllText(folder.FilePath("WinFit.exe.config")));
 
             list.SelectedIndex = 0;
             ClickOk(form);
 
             Assert.Equal("RDE", ClientFolder.Attr(folder.Load("WinFit.exe.config"), "/configuration/applicationData/@versionCode"));
             Assert.Equal("de-DE", ClientFolder.Attr(folder.Load("WinFit.exe.config"), "/configuration/language/@systemLanguage"));
-            for (int i = 0; i < 300 && !File.Exists(folder.File_("ClientProgram.log")); i++)
+            for (int i = 0; i < 300 && !File.Exists(folder.FilePath("ClientProgram.log")); i++)
                 Thread.Sleep(100);
-            Assert.Equal("WinFit.exe.config versionCode=RDE", File.ReadAllText(folder.File_("ClientProgram.log")).Trim());
+            Assert.Equal("WinFit.exe.config versionCode=RDE", File.ReadAllText(folder.FilePath("ClientProgram.log")).Trim());
         }
 
         [Fact]

@@ -17,22 +17,13 @@ namespace ClientConfigurationChooser
         public ConfigSwitchAttribute(string description, int index, ConfigCategory category, string elementName, string[] possibleValues)
         {
             Description = description;
-            Index = index;
             Category = category;
-            ElementName = elementName;
             PossibleValues = possibleValues;
         }
 
         public string Description { get; private set; }
 
-        public int Index { get; private set; }
-
         public ConfigCategory Category { get; private set; }
-
-        /// <summary>
-        /// Name des Config-Elements, in das der Schalter geschrieben wird
-        /// </summary>
-        public string ElementName { get; private set; }
 
         public string[] PossibleValues { get; private set; }
     }
