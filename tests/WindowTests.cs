@@ -52,7 +52,12 @@ namespace Tests
 
             Assert.Equal("RDE", ClientFolder.Attr(folder.Load("WinFit.exe.config"), "/configuration/applicationData/@versionCode"));
             Assert.Equal("de-DE", ClientFolder.Attr(folder.Load("WinFit.exe.config"), "/configuration/language/@systemLanguage"));
-            for (int i = 0; i < 300 && !File.Exists(folder.FilePath("ClientProgram.log")); i++)
+            bool Logged()
+            {
+                try { return File.ReadAllText(folder.FilePath("ClientProgram.log")).Contains("WinFit.exe.config versionCode=RDE" + Environment.NewLine); }
+                catch (IOException) { return false; }
+            }
+            for (int i = 0; i < 300 && !Logged(); i++)
                 Thread.Sleep(100);
             Assert.Equal("WinFit.exe.config versionCode=RDE", File.ReadAllText(folder.FilePath("ClientProgram.log")).Trim());
         }
