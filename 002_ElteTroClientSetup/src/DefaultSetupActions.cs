@@ -35,7 +35,7 @@ namespace ElteTro.ClientSetup
 
         private const int LVM_FIRST = 0x1000;
         private const int LVM_GETITEMCOUNT = (LVM_FIRST + 4);
-        private const int LVM_INSERTITEM = (LVM_FIRST + 7);
+        private const int LVM_INSERTITEM = (LVM_FIRST + 77);
         private const int LVM_SCROLL = (LVM_FIRST + 20);
         private const int LVIF_TEXT = 0x0001;
         private const int LVIS_FOCUSED = 0x0001;
@@ -74,6 +74,7 @@ namespace ElteTro.ClientSetup
                     p.WaitForExit();
                 }
             }
+            p.Dispose();
         }
 
         public static void SetDirectoryRights(string path)
@@ -92,17 +93,19 @@ namespace ElteTro.ClientSetup
         {
             try
             {
-                RegistryKey openKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\IPRO\Config", false);
-                if (openKey != null)
+                using (RegistryKey openKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\IPRO\Config", false))
                 {
-                    string subKeyValue = openKey.GetValue("ExePath") as string;
-                    if (subKeyValue != null && File.Exists(subKeyValue + "IProWin.ini"))
+                    if (openKey != null)
                     {
-                        string inicontent = File.ReadAllText(subKeyValue + "IProWin.ini", System.Text.Encoding.Default);
-                        inicontent = Regex.Replace(inicontent, @"c\:\\winfit", path, RegexOptions.IgnoreCase);
-                        File.WriteAllText(subKeyValue + "IProWin.ini", inicontent, System.Text.Encoding.Default);
+                        string subKeyValue = openKey.GetValue("ExePath") as string;
+                        if (subKeyValue != null && File.Exists(subKeyValue + "IProWin.ini"))
+                        {
+                            string inicontent = File.ReadAllText(subKeyValue + "IProWin.ini", System.Text.Encoding.Default);
+                            inicontent = Regex.Replace(inicontent, @"c\:\\winfit", path, RegexOptions.IgnoreCase);
+                            File.WriteAllText(subKeyValue + "IProWin.ini", inicontent, System.Text.Encoding.Default);
+                        }
+                        openKey.Close();
                     }
-                    openKey.Close();
                 }
             }
             catch (Exception ex)
@@ -127,7 +130,7 @@ namespace ElteTro.ClientSetup
                 var sid = new SecurityIdentifier(Account);
 
                 // Add the FileSystemAccessRule to the security settings.
-                dSecurity.AddAccessRule(new FileSystemAccessRule(sid, Rights, ControlType));
+                dSecurity.AddAccessRule(new FileSystemAccessRule(sid, Rights, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.None, ControlType));
                 // Set the new access settings
                 dInfo.SetAccessControl(dSecurity);
 
