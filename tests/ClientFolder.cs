@@ -30,12 +30,10 @@ namespace Tests
             return Folder + name;
         }
 
-        /// <summary>Reads a written config; the chooser leaves its writer open, so share it.</summary>
         public XmlDocument Load(string name)
         {
             XmlDocument doc = new XmlDocument();
-            using (FileStream stream = new FileStream(Folder + name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                doc.Load(stream);
+            doc.Load(Folder + name);
             return doc;
         }
 

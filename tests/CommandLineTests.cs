@@ -47,9 +47,33 @@ namespace Tests
             Assert.Empty(Directory.GetFiles(folder.Folder));
 
             File.WriteAllText(folder.FilePath("WinFit.exe.config"), "not xml");
-            ConfigChooser.Choose("RDE", folder.FilePath("WinFit.exe.config"), false, "WinFit", false);
+            Assert.Throws<XmlException>(() => ConfigChooser.Choose("RDE", folder.FilePath("WinFit.exe.config"), false, "WinFit", false));
             Assert.Equal("not xml", File.ReadAllText(folder.FilePath("WinFit.exe.config")));
             Assert.Contains("Data at the root level is invalid", File.ReadAllText(folder.FilePath("ConfigChooser.err")));
+        }
+
+        [Fact]
+        public void FrameSection_IsLeftOutWithoutMaterials_UnlessShapeModifyIsOff()
+        {
+            ClientFolder folder = new ClientFolder("UniFit.exe.config");
+            ConfigChooser.Choose("UOP", folder.Folder, false, "UniFit", false);
+            Assert.Null(folder.Load("UniFit.exe.config").SelectSingleNode("/configuration/frame"));
+
+            folder = new ClientFolder("UniFit.exe.config");
+            File.WriteAllText(folder.FilePath("Cust.config"), "allowShapeModify=false");
+            ConfigChooser.Choose("UOP", folder.Folder, false, "UniFit", false);
+            Assert.Equal("false", ClientFolder.Attr(folder.Load("UniFit.exe.config"), "/configuration/frame/@allowShapeModify"));
+        }
+
+        [Fact]
+        public void SecondPair_SwitchedOnAgain_EnablesTheSavedSection()
+        {
+            ClientFolder folder = new ClientFolder("VCOnline.exe.config");
+            File.WriteAllText(folder.FilePath("VCOnline.exe.config"), File.ReadAllText(ClientFolder.Sample).Replace("<online />", "<online /><secondPair enabled=\"false\" />"));
+
+            ConfigChooser.Choose("VCO", folder.Folder, false, "VCOnline", false);
+
+            Assert.Equal("true", ClientFolder.Attr(folder.Load("VCOnline.exe.config"), "/configuration/secondPair/@enabled"));
         }
 
         [Fact]

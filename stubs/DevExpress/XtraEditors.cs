@@ -19,7 +19,7 @@ namespace DevExpress.Data
 {
     public enum ColumnSortOrder { Ascending }
 
-    public enum UnboundColumnType { Boolean, String }
+    public enum UnboundColumnType { Object }
 }
 
 namespace DevExpress.XtraEditors.Controls

@@ -118,6 +118,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
 
+        /// <summary>The DataSource item that a row handle shows, or null; this view does not sort, filter or group, so a handle is a list index.</summary>
+        public object GetRow(int rowHandle)
+        {
+            IList items = GridControl == null ? null : GridControl.DataSource as IList;
+            return items != null && rowHandle >= 0 && rowHandle < items.Count ? items[rowHandle] : null;
+        }
+
         /// <summary>Fills the control's table from the data source, the columns and the two events.</summary>
         internal override void Populate()
         {

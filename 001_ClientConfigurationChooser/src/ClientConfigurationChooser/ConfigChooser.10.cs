@@ -46,12 +46,6 @@ namespace ClientConfigurationChooser
             ConfigSwitches.productGroups.Add("dynamic");
             ConfigSwitches.productGroups.Add("activLine");
             ConfigSwitches.productGroups.Add("activ-line");
-            ConfigSwitches.productGroups.Add("Private Label");
-            ConfigSwitches.productGroups.Add("White Label");
-            ConfigSwitches.productGroups.Add("First");
-            ConfigSwitches.productGroups.Add("Evolution");
-            ConfigSwitches.productGroups.Add("Progress RF");
-            ConfigSwitches.productGroups.Add("Private Label");
             ConfigSwitches.productGroups.Add("White Label");
             ConfigSwitches.productGroups.Add("First");
             ConfigSwitches.productGroups.Add("Evolution");
@@ -458,8 +452,7 @@ namespace ClientConfigurationChooser
             ConfigSwitches.materials.Add("Mineral");
             ConfigSwitches.materialTypes.Add("Mineral");
             ConfigSwitches.countryCode = "SE";
-            // The language code "se-SE" is used as written here.
-            ConfigSwitches.langCode = "se-SE";
+            ConfigSwitches.langCode = "sv-SE";
             ConfigSwitches.addInterfaces.Add("Heads");
             // Heads is added as an extra interface and the plus card is disabled for the Swedish
             // edition.
@@ -590,8 +583,8 @@ namespace ClientConfigurationChooser
                         // This "Edifact" value does not survive the loop pass. The type check
                         // further down turns it into "Auto", so an MDM interface always ends up
                         // with type "Auto".
-                        node.Attributes["type"].InnerText = "Edifact";
-                        node.Attributes["inFile"].InnerText = "EDIFACT.DAT";
+                        SetAttribute(clientConfig, node, "type", "Edifact");
+                        SetAttribute(clientConfig, node, "inFile", "EDIFACT.DAT");
                         if (node.Attributes["name"].InnerText == "PuP Software")
                         {
                             node.Attributes["commandLineName"].InnerText = "P&P";
@@ -628,7 +621,7 @@ namespace ClientConfigurationChooser
                     {
                         SetAttribute(clientConfig, node, "commandLineName", "BKG");
                     }
-                    else if ((node.Attributes["name"].InnerText == "OPA") && (node.Attributes["commandLineName"].InnerText == "OPTO"))
+                    else if ((node.Attributes["name"].InnerText == "OPA") && (node.Attributes["commandLineName"] != null) && (node.Attributes["commandLineName"].InnerText == "OPTO"))
                     {
                         SetAttribute(clientConfig, node, "commandLineName", "OPA");
                     }

@@ -146,7 +146,8 @@ namespace ClientConfigurationChooser
             // This overrides the 0.6 set above. Groove width stays at 0.6.
             ConfigSwitches.DefaultGrooveDepth = 0.4;
             ConfigSwitches.DefaultGrooveWidth = 0.6;
-            // progressions
+            // progressions, in place of the three added above
+            ConfigSwitches.progressionFilters.Clear();
             ConfigSwitches.progressionFilters.Add(new FilterEntry() { Name = "Short", Value1 = 10, Value2 = 16, ItemType = "Progression" });
             ConfigSwitches.progressionFilters.Add(new FilterEntry() { Name = "Medium", Value1 = 16.01, Value2 = 18, ItemType = "Progression" });
             ConfigSwitches.progressionFilters.Add(new FilterEntry() { Name = "Regular", Value1 = 18.01, Value2 = 26, ItemType = "Progression" });

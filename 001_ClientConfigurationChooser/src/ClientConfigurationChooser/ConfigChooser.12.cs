@@ -621,12 +621,11 @@ namespace ClientConfigurationChooser
 
             #region A.2.2 FRONT SURFACE OPTIONS
 
-            // The filters cover 10–16, 16.01–18 and 20.01–26. Each lower bound starts 0.01 above
+            // The filters cover 10–16, 16.01–18 and 18.01–26. Each lower bound starts 0.01 above
             // the previous upper bound, so a boundary value such as 16 belongs to one filter only.
-            // A value of 19 matches none of them.
             ConfigSwitches.progressionFilters.Add(new FilterEntry { Name = "Short", Value1 = 10, Value2 = 16, ItemType = "Progression" });
             ConfigSwitches.progressionFilters.Add(new FilterEntry { Name = "Medium", Value1 = 16.01, Value2 = 18, ItemType = "Progression" });
-            ConfigSwitches.progressionFilters.Add(new FilterEntry { Name = "Regular", Value1 = 20.01, Value2 = 26, ItemType = "Progression" });
+            ConfigSwitches.progressionFilters.Add(new FilterEntry { Name = "Regular", Value1 = 18.01, Value2 = 26, ItemType = "Progression" });
 
             #endregion
 

@@ -24,7 +24,7 @@ namespace ClientConfigurationChooser
             // this node.
             if (ConfigSwitches.frameMaterials.Count == 0 && ConfigSwitches.frameBevels.Count == 0)
             {
-                if(ConfigSwitches.allowShapeModify == false)
+                if(ConfigSwitches.allowShapeModify == true)
                 {
                     return;
                 }
@@ -760,10 +760,9 @@ namespace ClientConfigurationChooser
 
 
         /// <summary>
-        /// Enabled with no existing section: the section is created with enabled="true". Enabled
-        /// with an existing section: its enabled attribute is not touched. Disabled: an existing
-        /// section only gets enabled="false", keeping its other attributes, and a missing one is
-        /// not created.
+        /// Enabled: the section is created if missing and gets enabled="true". Disabled: an
+        /// existing section only gets enabled="false", keeping its other attributes, and a missing
+        /// one is not created.
         /// </summary>
         private static void WriteSecondPairSection()
         {
@@ -775,8 +774,8 @@ namespace ClientConfigurationChooser
                 {
                     // Create new section
                     node = clientConfig.SelectSingleNode("configuration").AppendChild(clientConfig.CreateElement("secondPair"));
-                    SetAttribute(clientConfig, node, "enabled", "true");
                 }
+                SetAttribute(clientConfig, node, "enabled", "true");
             }
             else
             {

@@ -108,9 +108,9 @@ namespace ClientConfigurationChooser
             if (!File.Exists(fileName))
                 return;
 
-            // A file that exists but cannot be parsed is reported only in ConfigChooser.err in the
-            // working directory, and the method returns without setting versionCode or running
-            // InitConfig.
+            // A file that exists but cannot be parsed is reported in ConfigChooser.err in the
+            // working directory, and the error is passed on to the caller without setting
+            // versionCode or running InitConfig.
             try
             {
                 clientConfig.Load(fileName);
@@ -118,7 +118,7 @@ namespace ClientConfigurationChooser
             catch (Exception ex)
             {
                 File.WriteAllText("ConfigChooser.err", ex.Message);
-                return;
+                throw;
             }
 
 
@@ -245,9 +245,6 @@ namespace ClientConfigurationChooser
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(test);
 
-            // The writer is never closed or flushed explicitly, so the file handle stays open
-            // until it is finalised; a second write to the same file in the same process could
-            // fail.
             XmlTextWriter writer = new XmlTextWriter(file, Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             writer.Indentation = 2;
@@ -255,6 +252,7 @@ namespace ClientConfigurationChooser
             // Saving goes through the indenting writer, giving two-space indentation and a UTF-8
             // encoding declaration.
             doc.Save(writer);
+            writer.Close();
         }
         #region Standard-Settings - werden zuerst immer geladen
 

@@ -102,6 +102,8 @@ namespace ClientConfigurationChooser
                 column.FieldName = index.ToString();
                 column.Name = partner.Code;
                 column.Visible = true;
+                // The column holds values of every switch type, so it is not tied to one type.
+                column.UnboundType = UnboundColumnType.Object;
                 foreach (MemberInfo memInfo in typeof(ConfigSwitches).GetMembers())
                 {
                     // find out whether the variable has the description attribute which
@@ -145,17 +147,6 @@ namespace ClientConfigurationChooser
 
                         // A null target reads the static field value set by the Choose call above.
                         configListElement.PartnerValues.Add(((FieldInfo)memInfo).GetValue(null));
-                        
-                        // The same column is set for every switch, so the last matching switch
-                        // decides its unbound type.
-                        if (configListElement.SwitchType == typeof(bool) || configListElement.SwitchType == typeof(bool?))
-                        {
-                            column.UnboundType = UnboundColumnType.Boolean;
-                        }
-                        else if (configListElement.PossibleValues != null)
-                        {
-                            column.UnboundType = UnboundColumnType.String;
-                        }
                     }
                 }
 
@@ -189,21 +180,27 @@ namespace ClientConfigurationChooser
             // Only partner columns get per-row editors. The designer columns keep their defaults.
             if (valueColumns.Contains(e.Column))
             {
-                // The row handle is used as a list index, which holds only while the view is not
-                // sorted, filtered or grouped.
-                if (configListElements[e.RowHandle].SwitchType == typeof(bool) || configListElements[e.RowHandle].SwitchType == typeof(bool?))
+                // The row handle follows the view's sorting, filtering and grouping, so the element
+                // is taken from the view; group rows have none and keep the default editor.
+                ConfigListElement element = gridViewConfigSwitches.GetRow(e.RowHandle) as ConfigListElement;
+                if (element == null)
+                {
+                    return;
+                }
+
+                if (element.SwitchType == typeof(bool) || element.SwitchType == typeof(bool?))
                 {
                     e.RepositoryItem = boolEditor;
                 }
-                else if (configListElements[e.RowHandle].PossibleValues != null)
+                else if (element.PossibleValues != null)
                 {
                     // A new combo item is built on every call for switches with possible values;
                     // all of them are strings, so this is tested before the plain string editor.
                     RepositoryItemComboBox repCombo = new RepositoryItemComboBox();
-                    repCombo.Items.AddRange(configListElements[e.RowHandle].PossibleValues);
+                    repCombo.Items.AddRange(element.PossibleValues);
                     e.RepositoryItem = repCombo;
                 }
-                else if (configListElements[e.RowHandle].SwitchType == typeof(string))
+                else if (element.SwitchType == typeof(string))
                 {
                     e.RepositoryItem = stringEditor;
                 }
