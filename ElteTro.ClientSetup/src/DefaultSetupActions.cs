@@ -44,7 +44,7 @@ namespace ElteTro.ClientSetup
         {
             try
             {
-                int iItem = SendMessage(hWndDetail, (uint)LVM_GETITEMCOUNT, 0, 0) + 1;
+                int iItem = SendMessage(hWndDetail, LVM_GETITEMCOUNT, 0, 0) + 1;
 
                 LVITEM li = new LVITEM();
                 li.iItem = iItem;
@@ -52,8 +52,8 @@ namespace ElteTro.ClientSetup
                 li.mask = LVIF_TEXT;
                 li.stateMask = LVIS_FOCUSED;
                 li.state = LVIS_FOCUSED;
-                SendMessage(hWndDetail, (uint)LVM_INSERTITEM, 0, ref li);
-                SendMessage(hWndDetail, (uint)LVM_SCROLL, 0, 12);
+                SendMessage(hWndDetail, LVM_INSERTITEM, 0, ref li);
+                SendMessage(hWndDetail, LVM_SCROLL, 0, 12);
             }
             catch {}
         }
@@ -114,12 +114,12 @@ namespace ElteTro.ClientSetup
             }
         }
 
-        private static void AddDirectorySecurity(string path, string FileName, string Account, FileSystemRights Rights, AccessControlType ControlType)
+        private static void AddDirectorySecurity(string path, string DirectoryName, string Account, FileSystemRights Rights, AccessControlType ControlType)
         {
             try
             {
                 // Create a new DirectoryInfo object.
-                DirectoryInfo dInfo = new DirectoryInfo(FileName);
+                DirectoryInfo dInfo = new DirectoryInfo(DirectoryName);
                 foreach (var subFolder in dInfo.GetDirectories())
                 {
                     AddDirectorySecurity(path, subFolder.FullName, Account, Rights, ControlType);
@@ -151,14 +151,14 @@ namespace ElteTro.ClientSetup
         /// <summary>
         /// Removes the directory security
         /// </summary>
-        /// <param name="FileName">The directory name</param>
+        /// <param name="DirectoryName">The directory name</param>
         /// <param name="Account">The account</param>
         /// <param name="Rights">The rights</param>
         /// <param name="ControlType">The control type</param>
-        private static void RemoveDirectorySecurity(string FileName, string Account, FileSystemRights Rights, AccessControlType ControlType)
+        private static void RemoveDirectorySecurity(string DirectoryName, string Account, FileSystemRights Rights, AccessControlType ControlType)
         {
             // Create a new DirectoryInfo object.
-            DirectoryInfo dInfo = new DirectoryInfo(FileName);
+            DirectoryInfo dInfo = new DirectoryInfo(DirectoryName);
             // Get a DirectorySecurity object that represents the current directory’s security settings.
             DirectorySecurity dSecurity = dInfo.GetAccessControl();
 

@@ -651,7 +651,7 @@ namespace ClientConfigurationChooser
                 // whose name sorts after it, so entries with equal names keep their document
                 // order. For example, "Tableau", "Briot", "Essilor" ends up as "Briot", "Essilor",
                 // "Tableau".
-                int insertBeforeIndex = sortedTracers.FindIndex(v => MustInsertedBefore(v, tracer));
+                int insertBeforeIndex = sortedTracers.FindIndex(placedTracer => MustInsertedBefore(placedTracer, tracer));
                 if (insertBeforeIndex < 0)
                     sortedTracers.Add(tracer);
                 else
@@ -674,18 +674,18 @@ namespace ClientConfigurationChooser
         }
 
         /// <summary>
-        /// True when v's name sorts after n's name, using string.CompareTo, which is
-        /// culture-sensitive. A node without a name attribute on either side never counts as
-        /// "after", so an unnamed v is skipped and an unnamed n is appended at the end of the list
-        /// built so far.
+        /// True when placedTracer's name sorts after newTracer's name, using string.CompareTo, which
+        /// is culture-sensitive. A node without a name attribute on either side never counts as
+        /// "after", so an unnamed placedTracer is skipped and an unnamed newTracer is appended at
+        /// the end of the list built so far.
         /// </summary>
-        private static bool MustInsertedBefore(XmlNode v, XmlNode n)
+        private static bool MustInsertedBefore(XmlNode placedTracer, XmlNode newTracer)
         {
-            if (ReferenceEquals(v.Attributes, null) || ReferenceEquals(v.Attributes["name"], null) || v.Attributes["name"].Value == null)
+            if (ReferenceEquals(placedTracer.Attributes, null) || ReferenceEquals(placedTracer.Attributes["name"], null) || placedTracer.Attributes["name"].Value == null)
             { return false; }
-            if (ReferenceEquals(n.Attributes, null) || ReferenceEquals(n.Attributes["name"], null) || n.Attributes["name"].Value == null)
+            if (ReferenceEquals(newTracer.Attributes, null) || ReferenceEquals(newTracer.Attributes["name"], null) || newTracer.Attributes["name"].Value == null)
             { return false; }
-            return v.Attributes["name"].Value.CompareTo(n.Attributes["name"].Value) > 0;
+            return placedTracer.Attributes["name"].Value.CompareTo(newTracer.Attributes["name"].Value) > 0;
         }
 
         /// <summary>

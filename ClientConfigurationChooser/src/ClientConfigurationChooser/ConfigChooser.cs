@@ -238,12 +238,12 @@ namespace ClientConfigurationChooser
         /// Nach jede neu eingestellte Konfigurationsänderung wird die XML aktualisiert
         /// und in eine Datei geschrieben.
         /// </summary>
-        private static void WriteToFileInPretty(string file, string test)
+        private static void WriteToFileInPretty(string file, string xml)
         {
             // The document is reparsed from its own OuterXml so the saved output is reindented
             // from scratch instead of keeping the preserved whitespace.
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml(test);
+            doc.LoadXml(xml);
 
             XmlTextWriter writer = new XmlTextWriter(file, Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
@@ -314,7 +314,7 @@ namespace ClientConfigurationChooser
                         {
                             // Only the exact lowercase text "true" gives true; "True", "1" or
                             // anything else gives false.
-                            typeof(ConfigSwitches).GetField(configLine.Split('=')[0]).SetValue(null, configLine.Split('=')[1] == "true" ? true : false);
+                            typeof(ConfigSwitches).GetField(configLine.Split('=')[0]).SetValue(null, configLine.Split('=')[1] == "true");
                         }
                         else
                         {
@@ -893,8 +893,7 @@ namespace ClientConfigurationChooser
         {
             // The out value is discarded, so callers of this overload cannot tell whether the node
             // was new.
-            bool tmp = false;
-            return SetNode(currentNode, newNode, false, String.Empty, String.Empty, out tmp);
+            return SetNode(currentNode, newNode, false, String.Empty, String.Empty, out _);
         }
 
         /// <summary>
@@ -944,13 +943,12 @@ namespace ClientConfigurationChooser
         /// </summary>
         private static void SetConnectionString(string key, string value)
         {
-            // connectionStrings is created when missing; the variable name appSettings is reused
-            // for it.
-            XmlNode appSettings = SetNode(clientConfig.SelectSingleNode("configuration"), "connectionStrings");
-            XmlNode currentKey = appSettings.SelectSingleNode(String.Format("add[@name=\"{0}\"]", key));
+            // connectionStrings is created when missing.
+            XmlNode connectionStrings = SetNode(clientConfig.SelectSingleNode("configuration"), "connectionStrings");
+            XmlNode currentKey = connectionStrings.SelectSingleNode(String.Format("add[@name=\"{0}\"]", key));
             if (currentKey == null)
             {
-                currentKey = appSettings.AppendChild(clientConfig.CreateElement("add"));
+                currentKey = connectionStrings.AppendChild(clientConfig.CreateElement("add"));
                 currentKey.Attributes.Append(clientConfig.CreateAttribute("name")).InnerText = key;
                 currentKey.Attributes.Append(clientConfig.CreateAttribute("connectionString")).InnerText = value;
             }

@@ -21,7 +21,7 @@ namespace ClientConfigurationChooser
         private DevExpress.XtraEditors.SimpleButton simpleButtonOK;
         private DevExpress.XtraEditors.LookUpEdit lookUpEditConfig;
         private DevExpress.XtraEditors.CheckEdit checkEditOverwriteLang;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonDetails;
 
         public ConfigChooserForm()
         {
@@ -43,9 +43,8 @@ namespace ClientConfigurationChooser
                     configDoc.LoadXml(System.IO.File.ReadAllText("winfit.exe.config"));
 
                     XmlNode applicationDataNode = configDoc.SelectSingleNode("/configuration/applicationData");
-                    // The type test is false for a null node, so a missing applicationData element
-                    // is skipped.
-                    if (applicationDataNode is XmlNode && applicationDataNode.Attributes["versionCode"] != null)
+                    // A missing applicationData element is skipped.
+                    if (applicationDataNode != null && applicationDataNode.Attributes["versionCode"] != null)
                     {
                         oldVersion = applicationDataNode.Attributes["versionCode"].InnerText;
                     }
@@ -166,7 +165,7 @@ namespace ClientConfigurationChooser
         /// <summary>
         /// The button is hidden in InitializeComponent, so this runs only if it is made visible.
         /// </summary>
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void simpleButtonDetails_Click(object sender, EventArgs e)
         {
             DetailConfigForm f = new DetailConfigForm();
             f.ShowConfigFlagsForAllPartners(configs, program);
@@ -186,7 +185,7 @@ namespace ClientConfigurationChooser
             this.simpleButtonOK = new DevExpress.XtraEditors.SimpleButton();
             this.lookUpEditConfig = new DevExpress.XtraEditors.LookUpEdit();
             this.checkEditOverwriteLang = new DevExpress.XtraEditors.CheckEdit();
-            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonDetails = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.lookUpEditConfig.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditOverwriteLang.Properties)).BeginInit();
             this.SuspendLayout();
@@ -224,22 +223,22 @@ namespace ClientConfigurationChooser
             this.checkEditOverwriteLang.Size = new System.Drawing.Size(121, 18);
             this.checkEditOverwriteLang.TabIndex = 2;
             // 
-            // simpleButton1
+            // simpleButtonDetails
             // 
-            this.simpleButton1.Location = new System.Drawing.Point(270, 12);
-            this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new System.Drawing.Size(75, 23);
-            this.simpleButton1.TabIndex = 3;
-            this.simpleButton1.Text = "OK";
-            this.simpleButton1.Visible = false;
-            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.simpleButtonDetails.Location = new System.Drawing.Point(270, 12);
+            this.simpleButtonDetails.Name = "simpleButtonDetails";
+            this.simpleButtonDetails.Size = new System.Drawing.Size(75, 23);
+            this.simpleButtonDetails.TabIndex = 3;
+            this.simpleButtonDetails.Text = "OK";
+            this.simpleButtonDetails.Visible = false;
+            this.simpleButtonDetails.Click += new System.EventHandler(this.simpleButtonDetails_Click);
             // 
             // ConfigChooserForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(357, 71);
-            this.Controls.Add(this.simpleButton1);
+            this.Controls.Add(this.simpleButtonDetails);
             this.Controls.Add(this.checkEditOverwriteLang);
             this.Controls.Add(this.lookUpEditConfig);
             this.Controls.Add(this.simpleButtonOK);

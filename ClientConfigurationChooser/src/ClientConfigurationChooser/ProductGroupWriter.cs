@@ -35,17 +35,16 @@ namespace ClientConfigurationChooser
 
             // The document must already have a "configuration" root element. SelectSingleNode
             // returns null otherwise and the next line throws.
-            XmlNode c = doc.SelectSingleNode("configuration");
+            XmlNode configurationNode = doc.SelectSingleNode("configuration");
             // Drops any earlier productFilters section so the rewritten one is the only one.
-            if (c.SelectSingleNode("productFilters") != null) c.RemoveChild(c.SelectSingleNode("productFilters"));
-            var xmlElement = (XmlElement)doc.CreateElement("productFilters");
-            var settingsNode = c.AppendChild(xmlElement);
+            if (configurationNode.SelectSingleNode("productFilters") != null) configurationNode.RemoveChild(configurationNode.SelectSingleNode("productFilters"));
+            var settingsNode = configurationNode.AppendChild(doc.CreateElement("productFilters"));
 
-            XmlNode productGroupsNode = settingsNode.AppendChild((XmlElement)doc.CreateElement("productGroups"));
+            XmlNode productGroupsNode = settingsNode.AppendChild(doc.CreateElement("productGroups"));
 
             foreach (var element in productGroups)
             {
-                XmlNode productGroupNode = productGroupsNode.AppendChild((XmlElement)doc.CreateElement("productGroup"));
+                XmlNode productGroupNode = productGroupsNode.AppendChild(doc.CreateElement("productGroup"));
                 // name, filterType and itemType are always written. The parameter attributes below
                 // are written only when non-empty, so the empty defaults set in InitProductGroup
                 // produce no attribute.

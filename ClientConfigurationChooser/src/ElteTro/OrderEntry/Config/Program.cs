@@ -12,20 +12,20 @@ namespace ElteTro.OrderEntry.Config
             // With arguments the setting is applied directly and the window never opens.
             if (args != null && args.Length > 0)
             {
-                string entityType = "";
+                string path = "";
                 bool overwriteLang = false;
-                string defaultClient = "winfit";
+                string project = "winfit";
 
-                // Positional: args[1] is the entry type, args[2] the default client;
+                // Positional: args[1] is the config path, args[2] the project;
                 // "overwriteLang" can appear at any position, but is only looked for when at least
                 // two arguments are given.
                 if(args.Length > 1)
                 {
-                    entityType = args[1];
+                    path = args[1];
 
                     if (args.Length > 2)
                     {
-                        defaultClient = args[2];
+                        project = args[2];
                     }
 
                     foreach (string arg in args)
@@ -38,8 +38,8 @@ namespace ElteTro.OrderEntry.Config
                     }
                 }
 
-                // The first argument is always the configuration name.
-                ConfigChooser.Choose(args[0], entityType, overwriteLang, defaultClient, false);
+                // The first argument is always the partner code.
+                ConfigChooser.Choose(args[0], path, overwriteLang, project, false);
                 return;
             }
             Application.EnableVisualStyles();
